@@ -1,0 +1,360 @@
+using StaRTS.Audio;
+using StaRTS.Externals.EnvironmentManager;
+using StaRTS.Externals.Manimal;
+using StaRTS.Main.Controllers;
+using StaRTS.Main.Models;
+using StaRTS.Main.Models.Commands.Player;
+using StaRTS.Main.Models.Player;
+using StaRTS.Main.Models.ValueObjects;
+using StaRTS.Main.Utils;
+using StaRTS.Main.Utils.Events;
+using StaRTS.Main.Views.UX.Elements;
+using StaRTS.Utils.Core;
+using StaRTS.Externals.AdColony;
+using StaRTS.Externals.Tapjoy;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace StaRTS.Main.Views.UX.Screens
+{
+  public class NewspaperScreen : ClosableScreen
+  {
+    private const string TITLE_LABEL = "LabelTitle";
+    private const string ITEM_LIST = "GridNews";
+    private const string ITEM_TEMPLATE = "NewsItem";
+    private const string ITEM_IMAGE = "NewsImageLarge";
+    private const string ITEM_PANEL_NEWS = "PanelNews";
+    private const string ITEM_BUTTON = "BtnAction";
+    private const string ITEM_BUTTON_TEXT = "LabelBtnAction";
+    private const string ITEM_TITLE_TEXT = "LabelNextChapterIntro";
+    private const string ITEM_DESC_TEXT = "LabelNextChapter";
+    private const string THUMB_LIST = "GridThumbs";
+    private const string THUMB_ITEM = "ThumbItem";
+    private const string THUMB_IMAGE = "NewsImageThumb";
+    private const string THUMB_TEXT = "LabelThumbText";
+    private const string THUMB_SEEN_SPRITE = "SpriteIcoViewed";
+    private const string NEWSPAPER_TEXT_GROUP = "NewsTextContainer";
+    private const string ITEM_BUTTON_LEFT = "BtnActionAlt1";
+    private const string ITEM_BUTTON_LEFT_TEXT = "LabelBtnActionAlt1";
+    private const string ITEM_BUTTON_RIGHT = "BtnActionAlt2";
+    private const string ITEM_BUTTON_RIGHT_TEXT = "LabelBtnActionAlt2";
+    private const string ITEM_TITLE_TEXT_ALT = "LabelNextChapterIntroAlt";
+    private const string ITEM_DESC_TEXT_ALT = "LabelNextChapterAlt";
+    private const string NEWSPAPER_TEXT_GROUP_ALT = "NewsTextContainerAlt";
+    private const string NEWSPAPER_ASSETS_FOLDER = "images/newspaper";
+    public const char NEWSPAPER_PREFS_DELIMITER = '|';
+    private List<NewspaperEntryVO> entries;
+    private UXGrid thumbGrid;
+    private Dictionary<string, bool> viewedEntries;
+    private string startingUid;
+    private NewspaperEntryVO selectedItem;
+
+    public NewspaperScreen(string scrollToNewspaperEntryVOUid)
+      : base("gui_newspaper")
+    {
+      this.viewedEntries = new Dictionary<string, bool>();
+      this.startingUid = scrollToNewspaperEntryVOUid;
+    }
+
+    protected override void OnScreenLoaded()
+    {
+      this.InitButtons();
+      this.GetElement<UXLabel>("LabelTitle").Text = this.lang.Get("NEWSPAPER_TITLE");
+      this.entries = new List<NewspaperEntryVO>();
+      IDataController dataController = Service.Get<IDataController>();
+      int time = (int) ServerTime.Time;
+      int timezoneOffsetSeconds = Service.Get<EnvironmentController>().GetTimezoneOffsetSeconds();
+      FactionType factionType = Service.Get<CurrentPlayer>().Faction;
+      foreach (NewspaperEntryVO allAs in dataController.GetAll<NewspaperEntryVO>())
+      {
+        if (allAs.CanShow(time, timezoneOffsetSeconds, factionType))
+          this.entries.Add(allAs);
+      }
+      this.entries.Sort(new Comparison<NewspaperEntryVO>(NewspaperScreen.CompareNewsPaperEntries));
+      // The stored pref is a '|'-joined list of viewed uids with a trailing '|', so the last split
+      // piece is empty; empty pieces and duplicates are skipped here.
+      string[] strArray = Service.Get<ServerPlayerPrefs>().GetPref(ServerPref.NewspaperArticlesViewed).Split('|');
+      for (int index = 0; index < strArray.Length; ++index)
+      {
+        if (!string.IsNullOrEmpty(strArray[index]) && !this.viewedEntries.ContainsKey(strArray[index]))
+          this.viewedEntries.Add(strArray[index], true);
+      }
+      // With no uid requested, the first entry after sorting is shown; with no entries the uid
+      // stays null and nothing is selected.
+      if (this.startingUid == null && this.entries.Count > 0)
+        this.startingUid = this.entries[0].Uid;
+      int index1 = 0;
+      UXCheckbox uxCheckbox = (UXCheckbox) null;
+      this.thumbGrid = this.GetElement<UXGrid>("GridThumbs");
+      this.thumbGrid.SetTemplateItem("ThumbItem");
+      for (int index2 = 0; index2 < this.entries.Count; ++index2)
+      {
+        NewspaperEntryVO entry = this.entries[index2];
+        string str = entry.Uid + "thumb";
+        // Grid item ids are the entry uid plus "thumb", so two entries sharing a uid would collide
+        // in the grid.
+        UXCheckbox templateItem = (UXCheckbox) this.thumbGrid.CloneTemplateItem(str);
+        // The tag holds the index into the sorted entries list, which OnThumbSelected casts back
+        // to int.
+        templateItem.Tag = (object) index2;
+        templateItem.OnSelected = new UXCheckboxSelectedDelegate(this.OnThumbSelected);
+        templateItem.Selected = false;
+        this.thumbGrid.GetSubElement<UXTexture>(str, "NewsImageThumb").LoadTexture(entry.ThumbnailName);
+        UXLabel subElement = this.thumbGrid.GetSubElement<UXLabel>(str, "LabelThumbText");
+        subElement.Text = !string.IsNullOrEmpty(entry.ThumbnailText) ? this.lang.Get(entry.ThumbnailText) : string.Empty;
+        this.thumbGrid.AddItem((UXElement) templateItem, index2);
+        // If the requested uid is not among the showable entries, no thumb matches and index1
+        // stays 0, so the first entry's panel is shown without its thumb selected and without
+        // being marked viewed.
+        if (entry.Uid == this.startingUid)
+        {
+          uxCheckbox = templateItem;
+          index1 = index2;
+          this.selectedItem = entry;
+          // The opening article counts as viewed even when ShowNewspaper is false, unlike
+          // selections made later through OnItemSelected.
+          if (!this.viewedEntries.ContainsKey(entry.Uid))
+            this.viewedEntries.Add(entry.Uid, true);
+        }
+      }
+      if (this.entries.Count > 0)
+      {
+        if (uxCheckbox != null)
+          uxCheckbox.Selected = true;
+        // Runs before selectedItem would otherwise be set only when a uid matched, so later clicks
+        // on the same entry return early.
+        this.SetMainPanel(index1);
+      }
+      this.thumbGrid.RepositionItems();
+      // Scrolling waits one frame so the grid can lay out its cloned items before ScrollToItem
+      // measures positions.
+      DORSALIO_Control.sIns.StartCoroutine((IEnumerator) this.Scroll(index1));
+    }
+
+    private IEnumerator Scroll(int scrollTo)
+    {
+      // Yielding null resumes on the next frame; RepositionItems is repeated because the layout
+      // may only settle after the first frame.
+      yield return null;
+      this.thumbGrid.RepositionItems();
+      this.thumbGrid.ScrollToItem(scrollTo);
+    }
+
+    private void OnThumbSelected(UXCheckbox button, bool selected)
+    {
+      // Checkboxes also report deselection when another thumb is picked; only the newly selected
+      // one is handled.
+      if (!selected)
+        return;
+      Service.Get<AudioManager>().PlayAudio("sfx_button_squad_select");
+      this.OnItemSelected((int) button.Tag);
+    }
+
+    private void OnItemSelected(int index)
+    {
+      NewspaperEntryVO entry = this.entries[index];
+      // Reference comparison: reselecting the current entry neither resends the event nor reloads
+      // the panel.
+      if ((object) entry == (object) this.selectedItem)
+        return;
+      // Only entries with ShowNewspaper are recorded as viewed and reported; others still display
+      // but never mark as seen.
+      if (entry.ShowNewspaper)
+      {
+        if (this.viewedEntries.ContainsKey(entry.Uid))
+          this.viewedEntries[entry.Uid] = true;
+        else
+          this.viewedEntries.Add(entry.Uid, true);
+        Service.Get<EventManager>().SendEvent(EventId.NewspaperItemSelected, (object) entry.ImageName);
+      }
+      this.SetMainPanel(index);
+      this.selectedItem = entry;
+    }
+
+    private void SetMainPanel(int index)
+    {
+      NewspaperEntryVO entry = this.entries[index];
+      UXTexture element = this.GetElement<UXTexture>("NewsImageLarge");
+      element.Visible = true;
+      element.LoadTexture(entry.ImageName);
+      // A secondary action switches to the two-button layout, in which the primary action button
+      // is always shown, even when Action is Nothing.
+      bool flag = entry.SecondaryAction != NewspaperAction.Nothing;
+      UXLabel uxLabel1;
+      UXLabel uxLabel2;
+      UXButton element1 = this.GetElement<UXButton>("BtnAction");
+      if (flag)
+      {
+        uxLabel1 = this.GetElement<UXLabel>("LabelNextChapterIntroAlt");
+        uxLabel2 = this.GetElement<UXLabel>("LabelNextChapterAlt");
+        this.GetElement<UXElement>("NewsTextContainerAlt").Visible = true;
+        this.GetElement<UXElement>("NewsTextContainer").Visible = false;
+        element1.Visible = false;
+        UXButton element2 = this.GetElement<UXButton>("BtnActionAlt1");
+        this.GetElement<UXLabel>("LabelBtnActionAlt1").Text = this.lang.Get(entry.ActionText);
+        element2.Tag = (object) entry;
+        element2.OnClicked = new UXButtonClickedDelegate(this.OnActionButtonClicked);
+        element2.Visible = true;
+        UXButton element3 = this.GetElement<UXButton>("BtnActionAlt2");
+        this.GetElement<UXLabel>("LabelBtnActionAlt2").Text = this.lang.Get(entry.SecondaryActionText);
+        element3.Tag = (object) entry;
+        element3.OnClicked = new UXButtonClickedDelegate(this.OnSecondaryActionButtonClicked);
+        element3.Visible = true;
+      }
+      else
+      {
+        uxLabel1 = this.GetElement<UXLabel>("LabelNextChapterIntro");
+        uxLabel2 = this.GetElement<UXLabel>("LabelNextChapter");
+        this.GetElement<UXElement>("NewsTextContainer").Visible = true;
+        this.GetElement<UXElement>("NewsTextContainerAlt").Visible = false;
+        UXButton element2 = this.GetElement<UXButton>("BtnActionAlt1");
+        UXButton element3 = this.GetElement<UXButton>("BtnActionAlt2");
+        element2.Visible = false;
+        element3.Visible = false;
+        if (entry.Action != NewspaperAction.Nothing)
+        {
+          this.GetElement<UXLabel>("LabelBtnAction").Text = this.lang.Get(entry.ActionText);
+          element1.Tag = (object) entry;
+          element1.OnClicked = new UXButtonClickedDelegate(this.OnActionButtonClicked);
+          element1.Visible = true;
+        }
+        else
+          element1.Visible = false;
+      }
+      if (!string.IsNullOrEmpty(entry.TitleText))
+        uxLabel1.Text = this.lang.Get(entry.TitleText);
+      else
+        uxLabel1.Text = string.Empty;
+      if (!string.IsNullOrEmpty(entry.AdditionalText))
+        uxLabel2.Text = this.lang.Get(entry.AdditionalText);
+      else
+        uxLabel2.Text = string.Empty;
+    }
+
+    /// <summary>
+    /// Entries without ShowNewspaper always count as seen, so they never make an article look
+    /// unread.
+    /// </summary>
+    private bool HaveSeen(NewspaperEntryVO newspaperEntry)
+    {
+      if (!newspaperEntry.ShowNewspaper)
+        return true;
+      return this.viewedEntries.ContainsKey(newspaperEntry.Uid) && this.viewedEntries[newspaperEntry.Uid];
+    }
+
+    private void HandleActionButton(NewspaperEntryVO entry, NewspaperAction action)
+    {
+      ScreenController screenController = Service.Get<ScreenController>();
+      bool flag = false;
+      switch (action)
+      {
+        case NewspaperAction.Campaign:
+        case NewspaperAction.Tournament:
+          // Campaign and Tournament only open the planet view when no planet details screen is
+          // already open, which avoids stacking a duplicate.
+          if (screenController.GetHighestLevelScreen<PlanetDetailsScreen>() == null)
+          {
+            Service.Get<UXController>().HUD.OpenPlanetViewScreen();
+            break;
+          }
+          break;
+        case NewspaperAction.Store:
+          if (screenController.GetHighestLevelScreen<StoreScreen>() == null)
+          {
+            screenController.AddScreen((ScreenBase) new StoreScreen());
+            break;
+          }
+          break;
+        case NewspaperAction.External:
+          GameUtils.OpenURL(entry.ActionArgs);
+          break;
+        case NewspaperAction.Tapjoy:
+          if (TapjoyManager.IsEnabled())
+          {
+            Service.Get<EventManager>().SendEvent(EventId.TapjoyOfferWallSelect, (object) "tapjoy");
+            TapjoyManager.Instance.ShowOffers();
+            break;
+          }
+          flag = true;
+          break;
+        case NewspaperAction.Adcolony:
+          // The video is not played here; an AdColonyOpen event is sent and handling is left to
+          // listeners.
+          if (GameConstants.ADCOLONY_ENABLED && Service.Get<AdColonyController>().IsVideoAvailable(AdColonyZone.Store))
+          {
+            Service.Get<EventManager>().SendEvent(EventId.AdColonyOpen, (object) "newspaper");
+            break;
+          }
+          flag = true;
+          break;
+        case NewspaperAction.Rate:
+          GameUtils.TryAndOpenAppropriateStorePage();
+          break;
+      }
+      // Unavailable offer wall or video shows a no-inventory alert, but the screen still closes
+      // below.
+      if (flag)
+        AlertScreen.ShowModal(false, this.lang.Get("offers_noinventory_title"), this.lang.Get("offers_noinventory_desc"), (OnScreenModalResult) null, (object) null);
+      // Reports selectedItem, the entry on display, not necessarily the entry passed in.
+      Service.Get<EventManager>().SendEvent(EventId.NewspaperItemSelected, (object) this.selectedItem.ImageName);
+      // Closing with a null result also makes Close send the "close" event, so a button press
+      // sends two NewspaperItemSelected events.
+      this.Close((object) null);
+    }
+
+    private void OnSecondaryActionButtonClicked(UXButton button)
+    {
+      NewspaperEntryVO tag = (NewspaperEntryVO) button.Tag;
+      NewspaperAction secondaryAction = tag.SecondaryAction;
+      this.HandleActionButton(tag, secondaryAction);
+    }
+
+    private void OnActionButtonClicked(UXButton button)
+    {
+      NewspaperEntryVO tag = (NewspaperEntryVO) button.Tag;
+      NewspaperAction action = tag.Action;
+      this.HandleActionButton(tag, action);
+    }
+
+    /// <summary>
+    /// Persists viewed uids when the screen is destroyed; only true values are written. Example:
+    /// viewed "a" and "b" gives "a|b|".
+    /// </summary>
+    public override void OnDestroyElement()
+    {
+      string str = string.Empty;
+      foreach (KeyValuePair<string, bool> viewedEntry in this.viewedEntries)
+      {
+        if (viewedEntry.Value)
+          str = str + viewedEntry.Key + '|';
+      }
+      // The pref is written locally first, then a SetPrefsCommand is queued to sync it to the
+      // server.
+      Service.Get<ServerPlayerPrefs>().SetPref(ServerPref.NewspaperArticlesViewed, str);
+      SetPrefsCommand command = new SetPrefsCommand(false);
+      Service.Get<ServerAPI>().Enqueue(command);
+      base.OnDestroyElement();
+      // Runs after the pref is updated so the news red dot reflects the just-viewed articles.
+      Service.Get<UXController>().HUD.UpdateNewsRedPoint();
+    }
+
+    public override void Close(object modalResult)
+    {
+      base.Close(modalResult);
+      // A non-null modal result skips the close event.
+      if (modalResult != null)
+        return;
+      Service.Get<EventManager>().SendEvent(EventId.NewspaperItemSelected, (object) "close");
+    }
+
+    /// <summary>
+    /// Ascending by SortOrder; the subtraction could overflow for SortOrder values far apart in
+    /// magnitude.
+    /// </summary>
+    private static int CompareNewsPaperEntries(NewspaperEntryVO a, NewspaperEntryVO b)
+    {
+      return a.SortOrder == b.SortOrder ? 0 : a.SortOrder - b.SortOrder;
+    }
+  }
+}

@@ -1,0 +1,107 @@
+using StaRTS.Audio;
+using StaRTS.Externals.AdColony;
+using StaRTS.Externals.Tapjoy;
+using StaRTS.Main.Controllers;
+using StaRTS.Main.Models;
+using StaRTS.Main.Utils;
+using StaRTS.Main.Utils.Events;
+using StaRTS.Main.Views.UX.Elements;
+using StaRTS.Utils.Core;
+
+namespace StaRTS.Main.Views.UX.Screens
+{
+  public class OffersScreen : ClosableScreen
+  {
+    private const string LABEL_OFFERS_TITLE = "LabelTitle";
+    private const string LABEL_OFFERS_BODY = "LabelBodyWImage";
+    private const string TEXTURE_OFFERS_IMAGE = "TextureImage";
+    private const string BUTTON_OFFERS_LEFT = "BtnSecondary";
+    private const string BTN_SPRITE_OFFERS_LEFT = "SpriteBkgSecondary";
+    private const string BTN_LABEL_OFFERS_LEFT = "LabelBtnSecondary";
+    private const string BUTTON_OFFERS_RIGHT = "BtnPrimary_2option";
+    private const string BTN_LABEL_OFFERS_RIGHT = "LabelBtnPrimary_2option";
+    private const string BUTTON_IMAGE_GOLD = "BtnGold";
+    private const string LABEL_DESC_BIG = "LabelBody";
+    private const string UI_SINGLE_BUTTON = "1option";
+    private const string OPTION_PAY = "2optionPay";
+    private const string COST_REQUIREMENT = "Requirement";
+    private const string BUTTON_SKIP = "BtnSkip";
+    private const string OFFERS_TITLE = "offers_title";
+    private const string OFFERS_DESC = "offers_desc";
+    private const string OFFERS_TEXTURE = "JawaCrystals_alert";
+    private const string OFFERS_RIGHTBUTTON = "offers_tapjoy_btn";
+    private const string OFFERS_LEFTBUTTON = "offers_adcolony_btn";
+
+    /// <summary>
+    /// Private constructor: the screen is created only through ShowModal.
+    /// </summary>
+    private OffersScreen()
+      : base("gui_dialog_small")
+    {
+    }
+
+    public static void ShowModal() => Service.Get<ScreenController>().AddScreen((ScreenBase) new OffersScreen());
+
+    /// <summary>
+    /// Handlers are added with += each time this runs; OnScreenLoaded calls it, so running it twice
+    /// would fire each press twice.
+    /// </summary>
+    protected override void InitButtons()
+    {
+      this.GetElement<UXButton>("BtnPrimary_2option").OnClicked += new UXButtonClickedDelegate(this.OnTapJoyButtonPress);
+      this.GetElement<UXLabel>("LabelBtnPrimary_2option").Text = this.lang.Get("offers_tapjoy_btn");
+      // The secondary button for AdColony is given the gold sprite background.
+      this.GetElement<UXSprite>("SpriteBkgSecondary").SpriteName = "BtnGold";
+      this.GetElement<UXButton>("BtnSecondary").OnClicked += new UXButtonClickedDelegate(this.OnAdColonyButtonPress);
+      this.GetElement<UXLabel>("LabelBtnSecondary").Text = this.lang.Get("offers_adcolony_btn");
+      base.InitButtons();
+    }
+
+    protected override void OnScreenLoaded()
+    {
+      this.GetElement<UXLabel>("LabelTitle").Text = this.lang.Get("offers_title");
+      this.GetElement<UXLabel>("LabelBodyWImage").Text = this.lang.Get("offers_desc");
+      this.GetElement<UXTexture>("TextureImage").LoadTexture("JawaCrystals_alert");
+      this.InitButtons();
+      // The shared small dialog has several layouts; all parts not used by this two-option offer
+      // layout are hidden.
+      this.GetElement<UXLabel>("LabelBody").Visible = false;
+      this.GetElement<UXElement>("1option").Visible = false;
+      this.GetElement<UXElement>("2optionPay").Visible = false;
+      this.GetElement<UXElement>("Requirement").Visible = false;
+      this.GetElement<UXElement>("BtnSkip").Visible = false;
+    }
+
+    public override void OnDestroyElement()
+    {
+      base.OnDestroyElement();
+    }
+
+    public override void Close(object modalResult) => base.Close(modalResult);
+
+    /// <summary>
+    /// Unlike the newspaper Tapjoy action, this does not check TapjoyManager.IsEnabled before
+    /// showing offers.
+    /// </summary>
+    public void OnTapJoyButtonPress(UXButton button)
+    {
+      Service.Get<EventManager>().SendEvent(EventId.TapjoyOfferWallSelect, (object) "tapjoy");
+      TapjoyManager.Instance.ShowOffers();
+      this.Close((object) null);
+    }
+
+    /// <summary>
+    /// Unlike the newspaper action, only video availability is checked here, not ADCOLONY_ENABLED;
+    /// the event source is "store" rather than "newspaper".
+    /// </summary>
+    public void OnAdColonyButtonPress(UXButton button)
+    {
+      if (Service.Get<AdColonyController>().IsVideoAvailable(AdColonyZone.Store))
+        Service.Get<EventManager>().SendEvent(EventId.AdColonyOpen, (object) "store");
+      else
+        AlertScreen.ShowModal(false, this.lang.Get("offers_noinventory_title"), this.lang.Get("offers_noinventory_desc"), (OnScreenModalResult) null, (object) null);
+      // The dialog closes whether the video opens or the no-inventory alert is shown.
+      this.Close((object) null);
+    }
+  }
+}
