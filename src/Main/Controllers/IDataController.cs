@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace StaRTS.Main.Controllers
+{
+	public interface IDataController
+	{
+		IEnumerable<T> GetAll<T>();
+	}
+}

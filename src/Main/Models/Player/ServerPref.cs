@@ -1,0 +1,7 @@
+namespace StaRTS.Main.Models.Player
+{
+	public enum ServerPref
+	{
+		NewspaperArticlesViewed
+	}
+}

@@ -1,0 +1,6 @@
+namespace StaRTS.Main.Views.UX.Anchors
+{
+	public class UXAnchor
+	{
+	}
+}

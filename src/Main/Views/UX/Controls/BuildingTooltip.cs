@@ -1,0 +1,6 @@
+namespace StaRTS.Main.Views.UX.Controls
+{
+	public class BuildingTooltip
+	{
+	}
+}

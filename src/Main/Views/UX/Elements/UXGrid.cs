@@ -1,0 +1,6 @@
+namespace StaRTS.Main.Views.UX.Elements
+{
+	public class UXGrid : AbstractUXList
+	{
+	}
+}

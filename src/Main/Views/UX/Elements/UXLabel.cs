@@ -1,0 +1,7 @@
+namespace StaRTS.Main.Views.UX.Elements
+{
+	public class UXLabel : UXElement
+	{
+		public string Text { get; set; }
+	}
+}

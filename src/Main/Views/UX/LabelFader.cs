@@ -1,0 +1,6 @@
+namespace StaRTS.Main.Views.UX
+{
+	public class LabelFader
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace StaRTS.Utils.Diagnostics
+{
+	public class LogEntry
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace StaRTS.Utils.MetaData
+{
+	public class DorsalioBaseRewards
+	{
+	}
+}
