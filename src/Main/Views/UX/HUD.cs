@@ -1,8 +1,8 @@
+using StaRTS.Externals.EnvironmentManager;
 using StaRTS.Main.Controllers;
 using StaRTS.Main.Models;
 using StaRTS.Main.Models.Player;
 using StaRTS.Main.Models.ValueObjects;
-using StaRTS.Externals.EnvironmentManager;
 using StaRTS.Main.Views.UX.Elements;
 using StaRTS.Main.Views.UX.Screens;
 using StaRTS.Utils.Core;
