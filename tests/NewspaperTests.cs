@@ -42,6 +42,11 @@ namespace StaRTS.Tests
 			Assert.Equal("news_store", news.GetElement<UXTexture>("NewsImageLarge").TextureName);
 			MonoBehaviour.RunFrame();
 			Assert.Equal("news_storethumb", news.GetElement<UXGrid>("GridThumbs").ScrolledItem.Name);
+			news.Close(null);
+			Service.Get<ScreenController>().AddScreen(new NewspaperScreen("news_sale"));
+			this.Events.Clear();
+			Tap(Top<NewspaperScreen>(), "BtnAction");
+			Assert.Contains("NewspaperItemSelected news_outpost", this.Events);
 		}
 
 		[Fact]

@@ -296,8 +296,8 @@ namespace StaRTS.Main.Views.UX.Screens
       // below.
       if (flag)
         AlertScreen.ShowModal(false, this.lang.Get("offers_noinventory_title"), this.lang.Get("offers_noinventory_desc"), (OnScreenModalResult) null, (object) null);
-      // Reports selectedItem, the entry on display, not necessarily the entry passed in.
-      Service.Get<EventManager>().SendEvent(EventId.NewspaperItemSelected, (object) this.selectedItem.ImageName);
+      // Reports the entry whose button was pressed, the entry on display.
+      Service.Get<EventManager>().SendEvent(EventId.NewspaperItemSelected, (object) entry.ImageName);
       // Closing with a null result also makes Close send the "close" event, so a button press
       // sends two NewspaperItemSelected events.
       this.Close((object) null);
