@@ -66,51 +66,51 @@ namespace StaRTS.Main.Views.UX.Screens
       int time = (int) ServerTime.Time;
       int timezoneOffsetSeconds = Service.Get<EnvironmentController>().GetTimezoneOffsetSeconds();
       FactionType factionType = Service.Get<CurrentPlayer>().Faction;
-      foreach (NewspaperEntryVO allAs in dataController.GetAll<NewspaperEntryVO>())
+      foreach (NewspaperEntryVO entry in dataController.GetAll<NewspaperEntryVO>())
       {
-        if (allAs.CanShow(time, timezoneOffsetSeconds, factionType))
-          this.entries.Add(allAs);
+        if (entry.CanShow(time, timezoneOffsetSeconds, factionType))
+          this.entries.Add(entry);
       }
       this.entries.Sort(new Comparison<NewspaperEntryVO>(NewspaperScreen.CompareNewsPaperEntries));
       // The stored pref is a '|'-joined list of viewed uids with a trailing '|', so the last split
       // piece is empty; empty pieces and duplicates are skipped here.
-      string[] strArray = Service.Get<ServerPlayerPrefs>().GetPref(ServerPref.NewspaperArticlesViewed).Split('|');
-      for (int index = 0; index < strArray.Length; ++index)
+      string[] viewedUids = Service.Get<ServerPlayerPrefs>().GetPref(ServerPref.NewspaperArticlesViewed).Split('|');
+      for (int index = 0; index < viewedUids.Length; ++index)
       {
-        if (!string.IsNullOrEmpty(strArray[index]) && !this.viewedEntries.ContainsKey(strArray[index]))
-          this.viewedEntries.Add(strArray[index], true);
+        if (!string.IsNullOrEmpty(viewedUids[index]) && !this.viewedEntries.ContainsKey(viewedUids[index]))
+          this.viewedEntries.Add(viewedUids[index], true);
       }
       // With no uid requested, the first entry after sorting is shown; with no entries the uid
       // stays null and nothing is selected.
       if (this.startingUid == null && this.entries.Count > 0)
         this.startingUid = this.entries[0].Uid;
-      int index1 = 0;
-      UXCheckbox uxCheckbox = (UXCheckbox) null;
+      int selectedIndex = 0;
+      UXCheckbox selectedThumb = (UXCheckbox) null;
       this.thumbGrid = this.GetElement<UXGrid>("GridThumbs");
       this.thumbGrid.SetTemplateItem("ThumbItem");
-      for (int index2 = 0; index2 < this.entries.Count; ++index2)
+      for (int i = 0; i < this.entries.Count; ++i)
       {
-        NewspaperEntryVO entry = this.entries[index2];
-        string str = entry.Uid + "thumb";
+        NewspaperEntryVO entry = this.entries[i];
+        string itemUid = entry.Uid + "thumb";
         // Grid item ids are the entry uid plus "thumb", so two entries sharing a uid would collide
         // in the grid.
-        UXCheckbox templateItem = (UXCheckbox) this.thumbGrid.CloneTemplateItem(str);
+        UXCheckbox thumb = (UXCheckbox) this.thumbGrid.CloneTemplateItem(itemUid);
         // The tag holds the index into the sorted entries list, which OnThumbSelected casts back
         // to int.
-        templateItem.Tag = (object) index2;
-        templateItem.OnSelected = new UXCheckboxSelectedDelegate(this.OnThumbSelected);
-        templateItem.Selected = false;
-        this.thumbGrid.GetSubElement<UXTexture>(str, "NewsImageThumb").LoadTexture(entry.ThumbnailName);
-        UXLabel subElement = this.thumbGrid.GetSubElement<UXLabel>(str, "LabelThumbText");
-        subElement.Text = !string.IsNullOrEmpty(entry.ThumbnailText) ? this.lang.Get(entry.ThumbnailText) : string.Empty;
-        this.thumbGrid.AddItem((UXElement) templateItem, index2);
-        // If the requested uid is not among the showable entries, no thumb matches and index1
+        thumb.Tag = (object) i;
+        thumb.OnSelected = new UXCheckboxSelectedDelegate(this.OnThumbSelected);
+        thumb.Selected = false;
+        this.thumbGrid.GetSubElement<UXTexture>(itemUid, "NewsImageThumb").LoadTexture(entry.ThumbnailName);
+        UXLabel thumbLabel = this.thumbGrid.GetSubElement<UXLabel>(itemUid, "LabelThumbText");
+        thumbLabel.Text = !string.IsNullOrEmpty(entry.ThumbnailText) ? this.lang.Get(entry.ThumbnailText) : string.Empty;
+        this.thumbGrid.AddItem((UXElement) thumb, i);
+        // If the requested uid is not among the showable entries, no thumb matches and selectedIndex
         // stays 0, so the first entry's panel is shown without its thumb selected and without
         // being marked viewed.
         if (entry.Uid == this.startingUid)
         {
-          uxCheckbox = templateItem;
-          index1 = index2;
+          selectedThumb = thumb;
+          selectedIndex = i;
           this.selectedItem = entry;
           // The opening article counts as viewed even when ShowNewspaper is false, unlike
           // selections made later through OnItemSelected.
@@ -120,16 +120,16 @@ namespace StaRTS.Main.Views.UX.Screens
       }
       if (this.entries.Count > 0)
       {
-        if (uxCheckbox != null)
-          uxCheckbox.Selected = true;
+        if (selectedThumb != null)
+          selectedThumb.Selected = true;
         // Runs before selectedItem would otherwise be set only when a uid matched, so later clicks
         // on the same entry return early.
-        this.SetMainPanel(index1);
+        this.SetMainPanel(selectedIndex);
       }
       this.thumbGrid.RepositionItems();
       // Scrolling waits one frame so the grid can lay out its cloned items before ScrollToItem
       // measures positions.
-      DORSALIO_Control.sIns.StartCoroutine((IEnumerator) this.Scroll(index1));
+      DORSALIO_Control.sIns.StartCoroutine((IEnumerator) this.Scroll(selectedIndex));
     }
 
     private IEnumerator Scroll(int scrollTo)
@@ -175,61 +175,61 @@ namespace StaRTS.Main.Views.UX.Screens
     private void SetMainPanel(int index)
     {
       NewspaperEntryVO entry = this.entries[index];
-      UXTexture element = this.GetElement<UXTexture>("NewsImageLarge");
-      element.Visible = true;
-      element.LoadTexture(entry.ImageName);
+      UXTexture image = this.GetElement<UXTexture>("NewsImageLarge");
+      image.Visible = true;
+      image.LoadTexture(entry.ImageName);
       // A secondary action switches to the two-button layout, in which the primary action button
       // is always shown, even when Action is Nothing.
-      bool flag = entry.SecondaryAction != NewspaperAction.Nothing;
-      UXLabel uxLabel1;
-      UXLabel uxLabel2;
-      UXButton element1 = this.GetElement<UXButton>("BtnAction");
-      if (flag)
+      bool hasSecondaryAction = entry.SecondaryAction != NewspaperAction.Nothing;
+      UXLabel titleLabel;
+      UXLabel descLabel;
+      UXButton actionButton = this.GetElement<UXButton>("BtnAction");
+      if (hasSecondaryAction)
       {
-        uxLabel1 = this.GetElement<UXLabel>("LabelNextChapterIntroAlt");
-        uxLabel2 = this.GetElement<UXLabel>("LabelNextChapterAlt");
+        titleLabel = this.GetElement<UXLabel>("LabelNextChapterIntroAlt");
+        descLabel = this.GetElement<UXLabel>("LabelNextChapterAlt");
         this.GetElement<UXElement>("NewsTextContainerAlt").Visible = true;
         this.GetElement<UXElement>("NewsTextContainer").Visible = false;
-        element1.Visible = false;
-        UXButton element2 = this.GetElement<UXButton>("BtnActionAlt1");
+        actionButton.Visible = false;
+        UXButton leftButton = this.GetElement<UXButton>("BtnActionAlt1");
         this.GetElement<UXLabel>("LabelBtnActionAlt1").Text = this.lang.Get(entry.ActionText);
-        element2.Tag = (object) entry;
-        element2.OnClicked = new UXButtonClickedDelegate(this.OnActionButtonClicked);
-        element2.Visible = true;
-        UXButton element3 = this.GetElement<UXButton>("BtnActionAlt2");
+        leftButton.Tag = (object) entry;
+        leftButton.OnClicked = new UXButtonClickedDelegate(this.OnActionButtonClicked);
+        leftButton.Visible = true;
+        UXButton rightButton = this.GetElement<UXButton>("BtnActionAlt2");
         this.GetElement<UXLabel>("LabelBtnActionAlt2").Text = this.lang.Get(entry.SecondaryActionText);
-        element3.Tag = (object) entry;
-        element3.OnClicked = new UXButtonClickedDelegate(this.OnSecondaryActionButtonClicked);
-        element3.Visible = true;
+        rightButton.Tag = (object) entry;
+        rightButton.OnClicked = new UXButtonClickedDelegate(this.OnSecondaryActionButtonClicked);
+        rightButton.Visible = true;
       }
       else
       {
-        uxLabel1 = this.GetElement<UXLabel>("LabelNextChapterIntro");
-        uxLabel2 = this.GetElement<UXLabel>("LabelNextChapter");
+        titleLabel = this.GetElement<UXLabel>("LabelNextChapterIntro");
+        descLabel = this.GetElement<UXLabel>("LabelNextChapter");
         this.GetElement<UXElement>("NewsTextContainer").Visible = true;
         this.GetElement<UXElement>("NewsTextContainerAlt").Visible = false;
-        UXButton element2 = this.GetElement<UXButton>("BtnActionAlt1");
-        UXButton element3 = this.GetElement<UXButton>("BtnActionAlt2");
-        element2.Visible = false;
-        element3.Visible = false;
+        UXButton leftButton = this.GetElement<UXButton>("BtnActionAlt1");
+        UXButton rightButton = this.GetElement<UXButton>("BtnActionAlt2");
+        leftButton.Visible = false;
+        rightButton.Visible = false;
         if (entry.Action != NewspaperAction.Nothing)
         {
           this.GetElement<UXLabel>("LabelBtnAction").Text = this.lang.Get(entry.ActionText);
-          element1.Tag = (object) entry;
-          element1.OnClicked = new UXButtonClickedDelegate(this.OnActionButtonClicked);
-          element1.Visible = true;
+          actionButton.Tag = (object) entry;
+          actionButton.OnClicked = new UXButtonClickedDelegate(this.OnActionButtonClicked);
+          actionButton.Visible = true;
         }
         else
-          element1.Visible = false;
+          actionButton.Visible = false;
       }
       if (!string.IsNullOrEmpty(entry.TitleText))
-        uxLabel1.Text = this.lang.Get(entry.TitleText);
+        titleLabel.Text = this.lang.Get(entry.TitleText);
       else
-        uxLabel1.Text = string.Empty;
+        titleLabel.Text = string.Empty;
       if (!string.IsNullOrEmpty(entry.AdditionalText))
-        uxLabel2.Text = this.lang.Get(entry.AdditionalText);
+        descLabel.Text = this.lang.Get(entry.AdditionalText);
       else
-        uxLabel2.Text = string.Empty;
+        descLabel.Text = string.Empty;
     }
 
     /// <summary>
@@ -246,7 +246,7 @@ namespace StaRTS.Main.Views.UX.Screens
     private void HandleActionButton(NewspaperEntryVO entry, NewspaperAction action)
     {
       ScreenController screenController = Service.Get<ScreenController>();
-      bool flag = false;
+      bool noInventory = false;
       switch (action)
       {
         case NewspaperAction.Campaign:
@@ -276,7 +276,7 @@ namespace StaRTS.Main.Views.UX.Screens
             TapjoyManager.Instance.ShowOffers();
             break;
           }
-          flag = true;
+          noInventory = true;
           break;
         case NewspaperAction.Adcolony:
           // The video is not played here; an AdColonyOpen event is sent and handling is left to
@@ -286,7 +286,7 @@ namespace StaRTS.Main.Views.UX.Screens
             Service.Get<EventManager>().SendEvent(EventId.AdColonyOpen, (object) "newspaper");
             break;
           }
-          flag = true;
+          noInventory = true;
           break;
         case NewspaperAction.Rate:
           GameUtils.TryAndOpenAppropriateStorePage();
@@ -294,7 +294,7 @@ namespace StaRTS.Main.Views.UX.Screens
       }
       // Unavailable offer wall or video shows a no-inventory alert, but the screen still closes
       // below.
-      if (flag)
+      if (noInventory)
         AlertScreen.ShowModal(false, this.lang.Get("offers_noinventory_title"), this.lang.Get("offers_noinventory_desc"), (OnScreenModalResult) null, (object) null);
       // Reports the entry whose button was pressed, the entry on display.
       Service.Get<EventManager>().SendEvent(EventId.NewspaperItemSelected, (object) entry.ImageName);
@@ -305,16 +305,16 @@ namespace StaRTS.Main.Views.UX.Screens
 
     private void OnSecondaryActionButtonClicked(UXButton button)
     {
-      NewspaperEntryVO tag = (NewspaperEntryVO) button.Tag;
-      NewspaperAction secondaryAction = tag.SecondaryAction;
-      this.HandleActionButton(tag, secondaryAction);
+      NewspaperEntryVO entry = (NewspaperEntryVO) button.Tag;
+      NewspaperAction secondaryAction = entry.SecondaryAction;
+      this.HandleActionButton(entry, secondaryAction);
     }
 
     private void OnActionButtonClicked(UXButton button)
     {
-      NewspaperEntryVO tag = (NewspaperEntryVO) button.Tag;
-      NewspaperAction action = tag.Action;
-      this.HandleActionButton(tag, action);
+      NewspaperEntryVO entry = (NewspaperEntryVO) button.Tag;
+      NewspaperAction action = entry.Action;
+      this.HandleActionButton(entry, action);
     }
 
     /// <summary>
@@ -323,15 +323,15 @@ namespace StaRTS.Main.Views.UX.Screens
     /// </summary>
     public override void OnDestroyElement()
     {
-      string str = string.Empty;
+      string viewedUids = string.Empty;
       foreach (KeyValuePair<string, bool> viewedEntry in this.viewedEntries)
       {
         if (viewedEntry.Value)
-          str = str + viewedEntry.Key + '|';
+          viewedUids = viewedUids + viewedEntry.Key + '|';
       }
       // The pref is written locally first, then a SetPrefsCommand is queued to sync it to the
       // server.
-      Service.Get<ServerPlayerPrefs>().SetPref(ServerPref.NewspaperArticlesViewed, str);
+      Service.Get<ServerPlayerPrefs>().SetPref(ServerPref.NewspaperArticlesViewed, viewedUids);
       SetPrefsCommand command = new SetPrefsCommand(false);
       Service.Get<ServerAPI>().Enqueue(command);
       base.OnDestroyElement();
