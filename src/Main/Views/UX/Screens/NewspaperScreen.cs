@@ -85,7 +85,7 @@ namespace StaRTS.Main.Views.UX.Screens
       if (this.startingUid == null && this.entries.Count > 0)
         this.startingUid = this.entries[0].Uid;
       int selectedIndex = 0;
-      UXCheckbox selectedThumb = (UXCheckbox) null;
+      UXCheckbox selectedThumb = null;
       this.thumbGrid = this.GetElement<UXGrid>("GridThumbs");
       this.thumbGrid.SetTemplateItem("ThumbItem");
       for (int i = 0; i < this.entries.Count; ++i)
@@ -97,13 +97,13 @@ namespace StaRTS.Main.Views.UX.Screens
         UXCheckbox thumb = (UXCheckbox) this.thumbGrid.CloneTemplateItem(itemUid);
         // The tag holds the index into the sorted entries list, which OnThumbSelected casts back
         // to int.
-        thumb.Tag = (object) i;
+        thumb.Tag = i;
         thumb.OnSelected = new UXCheckboxSelectedDelegate(this.OnThumbSelected);
         thumb.Selected = false;
         this.thumbGrid.GetSubElement<UXTexture>(itemUid, "NewsImageThumb").LoadTexture(entry.ThumbnailName);
         UXLabel thumbLabel = this.thumbGrid.GetSubElement<UXLabel>(itemUid, "LabelThumbText");
         thumbLabel.Text = !string.IsNullOrEmpty(entry.ThumbnailText) ? this.lang.Get(entry.ThumbnailText) : string.Empty;
-        this.thumbGrid.AddItem((UXElement) thumb, i);
+        this.thumbGrid.AddItem(thumb, i);
         // If the requested uid is not among the showable entries, no thumb matches and selectedIndex
         // stays 0, so the first entry's panel is shown without its thumb selected and without
         // being marked viewed.
@@ -129,7 +129,7 @@ namespace StaRTS.Main.Views.UX.Screens
       this.thumbGrid.RepositionItems();
       // Scrolling waits one frame so the grid can lay out its cloned items before ScrollToItem
       // measures positions.
-      DORSALIO_Control.sIns.StartCoroutine((IEnumerator) this.Scroll(selectedIndex));
+      DORSALIO_Control.sIns.StartCoroutine(this.Scroll(selectedIndex));
     }
 
     private IEnumerator Scroll(int scrollTo)
@@ -156,7 +156,7 @@ namespace StaRTS.Main.Views.UX.Screens
       NewspaperEntryVO entry = this.entries[index];
       // Reference comparison: reselecting the current entry neither resends the event nor reloads
       // the panel.
-      if ((object) entry == (object) this.selectedItem)
+      if (entry == this.selectedItem)
         return;
       // Only entries with ShowNewspaper are recorded as viewed and reported; others still display
       // but never mark as seen.
@@ -166,7 +166,7 @@ namespace StaRTS.Main.Views.UX.Screens
           this.viewedEntries[entry.Uid] = true;
         else
           this.viewedEntries.Add(entry.Uid, true);
-        Service.Get<EventManager>().SendEvent(EventId.NewspaperItemSelected, (object) entry.ImageName);
+        Service.Get<EventManager>().SendEvent(EventId.NewspaperItemSelected, entry.ImageName);
       }
       this.SetMainPanel(index);
       this.selectedItem = entry;
@@ -193,12 +193,12 @@ namespace StaRTS.Main.Views.UX.Screens
         actionButton.Visible = false;
         UXButton leftButton = this.GetElement<UXButton>("BtnActionAlt1");
         this.GetElement<UXLabel>("LabelBtnActionAlt1").Text = this.lang.Get(entry.ActionText);
-        leftButton.Tag = (object) entry;
+        leftButton.Tag = entry;
         leftButton.OnClicked = new UXButtonClickedDelegate(this.OnActionButtonClicked);
         leftButton.Visible = true;
         UXButton rightButton = this.GetElement<UXButton>("BtnActionAlt2");
         this.GetElement<UXLabel>("LabelBtnActionAlt2").Text = this.lang.Get(entry.SecondaryActionText);
-        rightButton.Tag = (object) entry;
+        rightButton.Tag = entry;
         rightButton.OnClicked = new UXButtonClickedDelegate(this.OnSecondaryActionButtonClicked);
         rightButton.Visible = true;
       }
@@ -215,7 +215,7 @@ namespace StaRTS.Main.Views.UX.Screens
         if (entry.Action != NewspaperAction.Nothing)
         {
           this.GetElement<UXLabel>("LabelBtnAction").Text = this.lang.Get(entry.ActionText);
-          actionButton.Tag = (object) entry;
+          actionButton.Tag = entry;
           actionButton.OnClicked = new UXButtonClickedDelegate(this.OnActionButtonClicked);
           actionButton.Visible = true;
         }
@@ -262,7 +262,7 @@ namespace StaRTS.Main.Views.UX.Screens
         case NewspaperAction.Store:
           if (screenController.GetHighestLevelScreen<StoreScreen>() == null)
           {
-            screenController.AddScreen((ScreenBase) new StoreScreen());
+            screenController.AddScreen(new StoreScreen());
             break;
           }
           break;
@@ -272,7 +272,7 @@ namespace StaRTS.Main.Views.UX.Screens
         case NewspaperAction.Tapjoy:
           if (TapjoyManager.IsEnabled())
           {
-            Service.Get<EventManager>().SendEvent(EventId.TapjoyOfferWallSelect, (object) "tapjoy");
+            Service.Get<EventManager>().SendEvent(EventId.TapjoyOfferWallSelect, "tapjoy");
             TapjoyManager.Instance.ShowOffers();
             break;
           }
@@ -283,7 +283,7 @@ namespace StaRTS.Main.Views.UX.Screens
           // listeners.
           if (GameConstants.ADCOLONY_ENABLED && Service.Get<AdColonyController>().IsVideoAvailable(AdColonyZone.Store))
           {
-            Service.Get<EventManager>().SendEvent(EventId.AdColonyOpen, (object) "newspaper");
+            Service.Get<EventManager>().SendEvent(EventId.AdColonyOpen, "newspaper");
             break;
           }
           noInventory = true;
@@ -295,26 +295,24 @@ namespace StaRTS.Main.Views.UX.Screens
       // Unavailable offer wall or video shows a no-inventory alert, but the screen still closes
       // below.
       if (noInventory)
-        AlertScreen.ShowModal(false, this.lang.Get("offers_noinventory_title"), this.lang.Get("offers_noinventory_desc"), (OnScreenModalResult) null, (object) null);
+        AlertScreen.ShowModal(false, this.lang.Get("offers_noinventory_title"), this.lang.Get("offers_noinventory_desc"), null, null);
       // Reports the entry whose button was pressed, the entry on display.
-      Service.Get<EventManager>().SendEvent(EventId.NewspaperItemSelected, (object) entry.ImageName);
+      Service.Get<EventManager>().SendEvent(EventId.NewspaperItemSelected, entry.ImageName);
       // Closing with a null result also makes Close send the "close" event, so a button press
       // sends two NewspaperItemSelected events.
-      this.Close((object) null);
+      this.Close(null);
     }
 
     private void OnSecondaryActionButtonClicked(UXButton button)
     {
       NewspaperEntryVO entry = (NewspaperEntryVO) button.Tag;
-      NewspaperAction secondaryAction = entry.SecondaryAction;
-      this.HandleActionButton(entry, secondaryAction);
+      this.HandleActionButton(entry, entry.SecondaryAction);
     }
 
     private void OnActionButtonClicked(UXButton button)
     {
       NewspaperEntryVO entry = (NewspaperEntryVO) button.Tag;
-      NewspaperAction action = entry.Action;
-      this.HandleActionButton(entry, action);
+      this.HandleActionButton(entry, entry.Action);
     }
 
     /// <summary>
@@ -332,8 +330,7 @@ namespace StaRTS.Main.Views.UX.Screens
       // The pref is written locally first, then a SetPrefsCommand is queued to sync it to the
       // server.
       Service.Get<ServerPlayerPrefs>().SetPref(ServerPref.NewspaperArticlesViewed, viewedUids);
-      SetPrefsCommand command = new SetPrefsCommand(false);
-      Service.Get<ServerAPI>().Enqueue(command);
+      Service.Get<ServerAPI>().Enqueue(new SetPrefsCommand(false));
       base.OnDestroyElement();
       // Runs after the pref is updated so the news red dot reflects the just-viewed articles.
       Service.Get<UXController>().HUD.UpdateNewsRedPoint();
@@ -345,7 +342,7 @@ namespace StaRTS.Main.Views.UX.Screens
       // A non-null modal result skips the close event.
       if (modalResult != null)
         return;
-      Service.Get<EventManager>().SendEvent(EventId.NewspaperItemSelected, (object) "close");
+      Service.Get<EventManager>().SendEvent(EventId.NewspaperItemSelected, "close");
     }
 
     /// <summary>

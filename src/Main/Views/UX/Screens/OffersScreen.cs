@@ -40,7 +40,7 @@ namespace StaRTS.Main.Views.UX.Screens
     {
     }
 
-    public static void ShowModal() => Service.Get<ScreenController>().AddScreen((ScreenBase) new OffersScreen());
+    public static void ShowModal() => Service.Get<ScreenController>().AddScreen(new OffersScreen());
 
     /// <summary>
     /// Handlers are added with += each time this runs; OnScreenLoaded calls it, so running it twice
@@ -85,9 +85,9 @@ namespace StaRTS.Main.Views.UX.Screens
     /// </summary>
     public void OnTapJoyButtonPress(UXButton button)
     {
-      Service.Get<EventManager>().SendEvent(EventId.TapjoyOfferWallSelect, (object) "tapjoy");
+      Service.Get<EventManager>().SendEvent(EventId.TapjoyOfferWallSelect, "tapjoy");
       TapjoyManager.Instance.ShowOffers();
-      this.Close((object) null);
+      this.Close(null);
     }
 
     /// <summary>
@@ -97,11 +97,11 @@ namespace StaRTS.Main.Views.UX.Screens
     public void OnAdColonyButtonPress(UXButton button)
     {
       if (Service.Get<AdColonyController>().IsVideoAvailable(AdColonyZone.Store))
-        Service.Get<EventManager>().SendEvent(EventId.AdColonyOpen, (object) "store");
+        Service.Get<EventManager>().SendEvent(EventId.AdColonyOpen, "store");
       else
-        AlertScreen.ShowModal(false, this.lang.Get("offers_noinventory_title"), this.lang.Get("offers_noinventory_desc"), (OnScreenModalResult) null, (object) null);
+        AlertScreen.ShowModal(false, this.lang.Get("offers_noinventory_title"), this.lang.Get("offers_noinventory_desc"), null, null);
       // The dialog closes whether the video opens or the no-inventory alert is shown.
-      this.Close((object) null);
+      this.Close(null);
     }
   }
 }
