@@ -60,7 +60,7 @@ namespace StaRTS.Main.Views.UX.Screens
     protected override void OnScreenLoaded()
     {
       this.InitButtons();
-      this.GetElement<UXLabel>("LabelTitle").Text = this.lang.Get("NEWSPAPER_TITLE");
+      this.GetElement<UXLabel>(TITLE_LABEL).Text = this.lang.Get("NEWSPAPER_TITLE");
       this.entries = new List<NewspaperEntryVO>();
       IDataController dataController = Service.Get<IDataController>();
       int time = (int) ServerTime.Time;
@@ -74,7 +74,7 @@ namespace StaRTS.Main.Views.UX.Screens
       this.entries.Sort(new Comparison<NewspaperEntryVO>(NewspaperScreen.CompareNewsPaperEntries));
       // The stored pref is a '|'-joined list of viewed uids with a trailing '|', so the last split
       // piece is empty; empty pieces and duplicates are skipped here.
-      string[] viewedUids = Service.Get<ServerPlayerPrefs>().GetPref(ServerPref.NewspaperArticlesViewed).Split('|');
+      string[] viewedUids = Service.Get<ServerPlayerPrefs>().GetPref(ServerPref.NewspaperArticlesViewed).Split(NEWSPAPER_PREFS_DELIMITER);
       for (int index = 0; index < viewedUids.Length; ++index)
       {
         if (!string.IsNullOrEmpty(viewedUids[index]) && !this.viewedEntries.ContainsKey(viewedUids[index]))
@@ -86,8 +86,8 @@ namespace StaRTS.Main.Views.UX.Screens
         this.startingUid = this.entries[0].Uid;
       int selectedIndex = 0;
       UXCheckbox selectedThumb = null;
-      this.thumbGrid = this.GetElement<UXGrid>("GridThumbs");
-      this.thumbGrid.SetTemplateItem("ThumbItem");
+      this.thumbGrid = this.GetElement<UXGrid>(THUMB_LIST);
+      this.thumbGrid.SetTemplateItem(THUMB_ITEM);
       for (int i = 0; i < this.entries.Count; ++i)
       {
         NewspaperEntryVO entry = this.entries[i];
@@ -100,8 +100,8 @@ namespace StaRTS.Main.Views.UX.Screens
         thumb.Tag = i;
         thumb.OnSelected = new UXCheckboxSelectedDelegate(this.OnThumbSelected);
         thumb.Selected = false;
-        this.thumbGrid.GetSubElement<UXTexture>(itemUid, "NewsImageThumb").LoadTexture(entry.ThumbnailName);
-        UXLabel thumbLabel = this.thumbGrid.GetSubElement<UXLabel>(itemUid, "LabelThumbText");
+        this.thumbGrid.GetSubElement<UXTexture>(itemUid, THUMB_IMAGE).LoadTexture(entry.ThumbnailName);
+        UXLabel thumbLabel = this.thumbGrid.GetSubElement<UXLabel>(itemUid, THUMB_TEXT);
         thumbLabel.Text = !string.IsNullOrEmpty(entry.ThumbnailText) ? this.lang.Get(entry.ThumbnailText) : string.Empty;
         this.thumbGrid.AddItem(thumb, i);
         // If the requested uid is not among the showable entries, no thumb matches and selectedIndex
@@ -175,7 +175,7 @@ namespace StaRTS.Main.Views.UX.Screens
     private void SetMainPanel(int index)
     {
       NewspaperEntryVO entry = this.entries[index];
-      UXTexture image = this.GetElement<UXTexture>("NewsImageLarge");
+      UXTexture image = this.GetElement<UXTexture>(ITEM_IMAGE);
       image.Visible = true;
       image.LoadTexture(entry.ImageName);
       // A secondary action switches to the two-button layout, in which the primary action button
@@ -183,38 +183,38 @@ namespace StaRTS.Main.Views.UX.Screens
       bool hasSecondaryAction = entry.SecondaryAction != NewspaperAction.Nothing;
       UXLabel titleLabel;
       UXLabel descLabel;
-      UXButton actionButton = this.GetElement<UXButton>("BtnAction");
+      UXButton actionButton = this.GetElement<UXButton>(ITEM_BUTTON);
       if (hasSecondaryAction)
       {
-        titleLabel = this.GetElement<UXLabel>("LabelNextChapterIntroAlt");
-        descLabel = this.GetElement<UXLabel>("LabelNextChapterAlt");
-        this.GetElement<UXElement>("NewsTextContainerAlt").Visible = true;
-        this.GetElement<UXElement>("NewsTextContainer").Visible = false;
+        titleLabel = this.GetElement<UXLabel>(ITEM_TITLE_TEXT_ALT);
+        descLabel = this.GetElement<UXLabel>(ITEM_DESC_TEXT_ALT);
+        this.GetElement<UXElement>(NEWSPAPER_TEXT_GROUP_ALT).Visible = true;
+        this.GetElement<UXElement>(NEWSPAPER_TEXT_GROUP).Visible = false;
         actionButton.Visible = false;
-        UXButton leftButton = this.GetElement<UXButton>("BtnActionAlt1");
-        this.GetElement<UXLabel>("LabelBtnActionAlt1").Text = this.lang.Get(entry.ActionText);
+        UXButton leftButton = this.GetElement<UXButton>(ITEM_BUTTON_LEFT);
+        this.GetElement<UXLabel>(ITEM_BUTTON_LEFT_TEXT).Text = this.lang.Get(entry.ActionText);
         leftButton.Tag = entry;
         leftButton.OnClicked = new UXButtonClickedDelegate(this.OnActionButtonClicked);
         leftButton.Visible = true;
-        UXButton rightButton = this.GetElement<UXButton>("BtnActionAlt2");
-        this.GetElement<UXLabel>("LabelBtnActionAlt2").Text = this.lang.Get(entry.SecondaryActionText);
+        UXButton rightButton = this.GetElement<UXButton>(ITEM_BUTTON_RIGHT);
+        this.GetElement<UXLabel>(ITEM_BUTTON_RIGHT_TEXT).Text = this.lang.Get(entry.SecondaryActionText);
         rightButton.Tag = entry;
         rightButton.OnClicked = new UXButtonClickedDelegate(this.OnSecondaryActionButtonClicked);
         rightButton.Visible = true;
       }
       else
       {
-        titleLabel = this.GetElement<UXLabel>("LabelNextChapterIntro");
-        descLabel = this.GetElement<UXLabel>("LabelNextChapter");
-        this.GetElement<UXElement>("NewsTextContainer").Visible = true;
-        this.GetElement<UXElement>("NewsTextContainerAlt").Visible = false;
-        UXButton leftButton = this.GetElement<UXButton>("BtnActionAlt1");
-        UXButton rightButton = this.GetElement<UXButton>("BtnActionAlt2");
+        titleLabel = this.GetElement<UXLabel>(ITEM_TITLE_TEXT);
+        descLabel = this.GetElement<UXLabel>(ITEM_DESC_TEXT);
+        this.GetElement<UXElement>(NEWSPAPER_TEXT_GROUP).Visible = true;
+        this.GetElement<UXElement>(NEWSPAPER_TEXT_GROUP_ALT).Visible = false;
+        UXButton leftButton = this.GetElement<UXButton>(ITEM_BUTTON_LEFT);
+        UXButton rightButton = this.GetElement<UXButton>(ITEM_BUTTON_RIGHT);
         leftButton.Visible = false;
         rightButton.Visible = false;
         if (entry.Action != NewspaperAction.Nothing)
         {
-          this.GetElement<UXLabel>("LabelBtnAction").Text = this.lang.Get(entry.ActionText);
+          this.GetElement<UXLabel>(ITEM_BUTTON_TEXT).Text = this.lang.Get(entry.ActionText);
           actionButton.Tag = entry;
           actionButton.OnClicked = new UXButtonClickedDelegate(this.OnActionButtonClicked);
           actionButton.Visible = true;
@@ -325,7 +325,7 @@ namespace StaRTS.Main.Views.UX.Screens
       foreach (KeyValuePair<string, bool> viewedEntry in this.viewedEntries)
       {
         if (viewedEntry.Value)
-          viewedUids = viewedUids + viewedEntry.Key + '|';
+          viewedUids = viewedUids + viewedEntry.Key + NEWSPAPER_PREFS_DELIMITER;
       }
       // The pref is written locally first, then a SetPrefsCommand is queued to sync it to the
       // server.

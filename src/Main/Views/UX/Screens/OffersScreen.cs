@@ -48,28 +48,28 @@ namespace StaRTS.Main.Views.UX.Screens
     /// </summary>
     protected override void InitButtons()
     {
-      this.GetElement<UXButton>("BtnPrimary_2option").OnClicked += new UXButtonClickedDelegate(this.OnTapJoyButtonPress);
-      this.GetElement<UXLabel>("LabelBtnPrimary_2option").Text = this.lang.Get("offers_tapjoy_btn");
+      this.GetElement<UXButton>(BUTTON_OFFERS_RIGHT).OnClicked += new UXButtonClickedDelegate(this.OnTapJoyButtonPress);
+      this.GetElement<UXLabel>(BTN_LABEL_OFFERS_RIGHT).Text = this.lang.Get(OFFERS_RIGHTBUTTON);
       // The secondary button for AdColony is given the gold sprite background.
-      this.GetElement<UXSprite>("SpriteBkgSecondary").SpriteName = "BtnGold";
-      this.GetElement<UXButton>("BtnSecondary").OnClicked += new UXButtonClickedDelegate(this.OnAdColonyButtonPress);
-      this.GetElement<UXLabel>("LabelBtnSecondary").Text = this.lang.Get("offers_adcolony_btn");
+      this.GetElement<UXSprite>(BTN_SPRITE_OFFERS_LEFT).SpriteName = BUTTON_IMAGE_GOLD;
+      this.GetElement<UXButton>(BUTTON_OFFERS_LEFT).OnClicked += new UXButtonClickedDelegate(this.OnAdColonyButtonPress);
+      this.GetElement<UXLabel>(BTN_LABEL_OFFERS_LEFT).Text = this.lang.Get(OFFERS_LEFTBUTTON);
       base.InitButtons();
     }
 
     protected override void OnScreenLoaded()
     {
-      this.GetElement<UXLabel>("LabelTitle").Text = this.lang.Get("offers_title");
-      this.GetElement<UXLabel>("LabelBodyWImage").Text = this.lang.Get("offers_desc");
-      this.GetElement<UXTexture>("TextureImage").LoadTexture("JawaCrystals_alert");
+      this.GetElement<UXLabel>(LABEL_OFFERS_TITLE).Text = this.lang.Get(OFFERS_TITLE);
+      this.GetElement<UXLabel>(LABEL_OFFERS_BODY).Text = this.lang.Get(OFFERS_DESC);
+      this.GetElement<UXTexture>(TEXTURE_OFFERS_IMAGE).LoadTexture(OFFERS_TEXTURE);
       this.InitButtons();
       // The shared small dialog has several layouts; all parts not used by this two-option offer
       // layout are hidden.
-      this.GetElement<UXLabel>("LabelBody").Visible = false;
-      this.GetElement<UXElement>("1option").Visible = false;
-      this.GetElement<UXElement>("2optionPay").Visible = false;
-      this.GetElement<UXElement>("Requirement").Visible = false;
-      this.GetElement<UXElement>("BtnSkip").Visible = false;
+      this.GetElement<UXLabel>(LABEL_DESC_BIG).Visible = false;
+      this.GetElement<UXElement>(UI_SINGLE_BUTTON).Visible = false;
+      this.GetElement<UXElement>(OPTION_PAY).Visible = false;
+      this.GetElement<UXElement>(COST_REQUIREMENT).Visible = false;
+      this.GetElement<UXElement>(BUTTON_SKIP).Visible = false;
     }
 
     public override void OnDestroyElement()
