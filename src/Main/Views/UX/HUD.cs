@@ -21,12 +21,12 @@ namespace StaRTS.Main.Views.UX
 
 		private void OnNewspaperButtonClicked(UXButton button)
 		{
-			Service.Get<ScreenController>().AddScreen((ScreenBase)new NewspaperScreen((string)null));
+			Service.Get<ScreenController>().AddScreen(new NewspaperScreen(null));
 		}
 
 		public void OpenPlanetViewScreen()
 		{
-			Service.Get<ScreenController>().AddScreen((ScreenBase)new PlanetDetailsScreen());
+			Service.Get<ScreenController>().AddScreen(new PlanetDetailsScreen());
 		}
 
 		/// <summary>

@@ -25,7 +25,7 @@ namespace StaRTS.Main.Views.UX.Screens
 			AlertScreen screen = new AlertScreen(title, message);
 			screen.OnModalResult = onModalResult;
 			screen.ModalResultCookie = modalResultCookie;
-			Service.Get<ScreenController>().AddScreen((ScreenBase)screen);
+			Service.Get<ScreenController>().AddScreen(screen);
 		}
 
 		protected override void OnScreenLoaded()

@@ -19,7 +19,7 @@ namespace StaRTS.Main.Views.UX.Screens
 
 		private void OnCloseButtonClicked(UXButton button)
 		{
-			this.Close((object)null);
+			this.Close(null);
 		}
 	}
 }

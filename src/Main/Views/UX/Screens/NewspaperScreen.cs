@@ -141,14 +141,14 @@ namespace StaRTS.Main.Views.UX.Screens
       this.thumbGrid.ScrollToItem(scrollTo);
     }
 
-    private void OnThumbSelected(UXCheckbox button, bool selected)
+    private void OnThumbSelected(UXCheckbox checkbox, bool selected)
     {
       // Checkboxes also report deselection when another thumb is picked; only the newly selected
       // one is handled.
       if (!selected)
         return;
       Service.Get<AudioManager>().PlayAudio("sfx_button_squad_select");
-      this.OnItemSelected((int) button.Tag);
+      this.OnItemSelected((int) checkbox.Tag);
     }
 
     private void OnItemSelected(int index)
