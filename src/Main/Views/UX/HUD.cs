@@ -34,7 +34,7 @@ namespace StaRTS.Main.Views.UX
 		/// </summary>
 		public void UpdateNewsRedPoint()
 		{
-			HashSet<string> viewed = new HashSet<string>(Service.Get<ServerPlayerPrefs>().GetPref(ServerPref.NewspaperArticlesViewed).Split('|'));
+			HashSet<string> viewed = new HashSet<string>(Service.Get<ServerPlayerPrefs>().GetPref(ServerPref.NewspaperArticlesViewed).Split(NewspaperScreen.NEWSPAPER_PREFS_DELIMITER));
 			int time = (int)ServerTime.Time;
 			int timezoneOffsetSeconds = Service.Get<EnvironmentController>().GetTimezoneOffsetSeconds();
 			FactionType faction = Service.Get<CurrentPlayer>().Faction;
